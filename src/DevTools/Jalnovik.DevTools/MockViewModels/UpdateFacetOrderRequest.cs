@@ -1,0 +1,20 @@
+using Jalnovik.ComponentModel;
+using Jalnovik.ComponentModel.Collections;using Facet;
+using Jalnovik.DevTools.AceMockDomain;
+
+namespace Jalnovik.DevTools.MockViewModels;
+[Facet(
+    typeof(FacetOrder),
+    Include = [
+        nameof(FacetOrder.OrderNumber),
+        nameof(FacetOrder.OrderedAtUtc),
+        nameof(FacetOrder.CurrencyCode),
+        nameof(FacetOrder.Status),
+        nameof(FacetOrder.Channel),
+        nameof(FacetOrder.SalePersonId),
+        nameof(FacetOrder.IsArchived),
+    ],
+    NullableProperties = true,
+    CopyAttributes = true
+)]
+public partial record UpdateFacetOrderRequest;

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+
+namespace Jalnovik.DevTools;
+
+/// <summary>
+///   Mock C# type to represent a JSON column type - when persisted via Entity Framework Core. 
+/// </summary>
+[DebuggerDisplay("Id={Id}, Name={Name}")]
+public class MockCustomTypeClass
+{
+    #region Types
+
+    /// <summary>
+    ///   Gets or sets the (integer) Id property.
+    /// </summary>
+    public int Id { get; set; }
+
+    #endregion
+
+    #region Types (default non-null)
+
+    /// <summary>
+    ///   Gets or sets the (string) Name property.
+    /// </summary>
+    public string Name { get; set; } = string.Empty;
+
+    /// <summary>
+    ///   Gets the NestedData property -- a collection of MockCustomSubTypeClass objects.
+    /// </summary>
+    public IList<MockCustomSubTypeClass> NestedData { get; } = new List<MockCustomSubTypeClass>();
+
+    #endregion
+}
+
+/// <summary>
+///   Mock C# type to represent a JSON column type - when persisted via Entity Framework Core. 
+/// </summary>
+[DebuggerDisplay("Id={SubId}, SubTypeName={SubName}")]
+public class MockCustomSubTypeClass
+{
+    #region Types
+
+    /// <summary>
+    ///   Gets or sets the (integer) Id property.
+    /// </summary>
+    public int SubId { get; set; }
+
+    #endregion
+
+    #region Types (default non-null)
+
+    /// <summary>
+    ///   Gets or sets the (string) Name property.
+    /// </summary>
+    public string SubName { get; set; } = string.Empty;
+
+    /// <summary>
+    ///   Gets the NestedData property -- a collection of MockCustomSubTypeClass objects.
+    /// </summary>
+    public IList<MockCustomSubTypeClass> NestedData { get; } = new List<MockCustomSubTypeClass>();
+
+    #endregion
+}

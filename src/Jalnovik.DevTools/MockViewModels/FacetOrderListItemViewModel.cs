@@ -1,0 +1,16 @@
+using global::AutoFixture;
+using global::AutoFixture.Xunit3;
+using global::Bogus;
+using global::Facet;
+using global::Jalnovik.ComponentModel;
+using global::Jalnovik.ComponentModel.DataAnnotations;
+using global::System.ComponentModel;
+using Jalnovik.DevTools.Models;
+using Jalnovik.DevTools.Models.Entities;
+
+namespace Jalnovik.DevTools.MockViewModels;
+
+[Flatten(typeof(FacetOrder), [nameof(FacetOrder.Items), nameof(FacetOrder.Tags)], MaxDepth = 2, IgnoreNestedIds = true)]
+public partial record FacetOrderListItemViewModel
+{
+}

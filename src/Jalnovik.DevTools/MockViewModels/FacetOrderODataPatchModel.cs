@@ -1,0 +1,11 @@
+namespace Jalnovik.DevTools.MockViewModels;
+
+using Facet;
+using System.Text.Json.Serialization;
+using System.Linq.Expressions;
+using Jalnovik.DevTools.MockViewModels;
+
+[Wrapper(typeof(global::Jalnovik.DevTools.MockEntities.FacetOrder), "InternalNotes","Items","Tags")]
+public partial class FacetOrderODataPatchModel
+{
+}

@@ -1,0 +1,16 @@
+using global::AutoFixture;
+using global::AutoFixture.Xunit3;
+using global::Bogus;
+using global::Facet;
+using global::Jalnovik.ComponentModel;
+using global::Jalnovik.ComponentModel.DataAnnotations;
+using global::System.ComponentModel;
+using Jalnovik.DevTools.Models;
+using Jalnovik.DevTools.Models.Entities;
+
+namespace Jalnovik.DevTools.MockViewModels;
+
+[Wrapper(typeof(FacetOrder), exclude: [nameof(FacetOrder.InternalNotes)], ReadOnly = true)]
+public partial class FacetOrderReadOnlyViewModel
+{
+}

@@ -1,0 +1,9 @@
+namespace Jalnovik.DevTools.MockViewModels;
+
+/// <summary>
+/// Base entity with generic ID.
+/// </summary>
+public class FacetBaseEntity<TKey>
+{
+    public TKey Id { get; set; } = default!;
+}
