@@ -16,6 +16,7 @@ public static class MockAnchorSchema
     }
 
     [DebuggerDisplay("ProductId={ProductId}, PriceValue={Value} Effective from {EffectiveFrom} to {EffectiveTo}")]
+    [Microsoft.EntityFrameworkCore.PrimaryKey(nameof(ProductId), nameof(EffectiveFrom))]
     public record Price
     {
         public int ProductId { get; set; }

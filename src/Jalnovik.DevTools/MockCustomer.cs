@@ -48,6 +48,7 @@ namespace Jalnovik.DevTools
         /// Nested contact information.
         /// </summary>
         [DebuggerDisplay("Phone={Phone}, Address={Address}")]
+        [Microsoft.EntityFrameworkCore.Owned]
         public class MockContactDetails
         {
             public string? Phone { get; set; }
@@ -59,6 +60,7 @@ namespace Jalnovik.DevTools
         /// Nested mailing address.
         /// </summary>
         [DebuggerDisplay("Street={Street}, City={City}, Postcode={Postcode}, Country={Country}")]
+        [Microsoft.EntityFrameworkCore.Owned]
         public class MockAddress
         {
             public string? Street { get; set; }

@@ -5,7 +5,7 @@ using System.Text.Json.Serialization;
 using System.Linq.Expressions;
 using Jalnovik.DevTools.MockViewModels;
 
-[Facet(typeof(global::Jalnovik.DevTools.MockEntities.FacetOrder), Include = ["Id", "OrderNumber", "OrderedAtUtc", "CurrencyCode", "Status", "Channel", "IsArchived", "SalePerson", "Items"], NestedFacets = [typeof(FacetSalePersonDto), typeof(FacetOrderItemDto)])]
+[Facet(typeof(global::Jalnovik.DevTools.MockViewModels.FacetOrder), Include = ["Id", "OrderNumber", "OrderedAtUtc", "CurrencyCode", "Status", "Channel", "IsArchived", "SalePerson", "Items"], NestedFacets = [typeof(FacetSalePersonDto), typeof(FacetOrderItemDto)])]
 public partial record FacetOrderODataModel
 {
 }

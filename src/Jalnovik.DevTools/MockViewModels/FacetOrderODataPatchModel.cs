@@ -5,7 +5,7 @@ using System.Text.Json.Serialization;
 using System.Linq.Expressions;
 using Jalnovik.DevTools.MockViewModels;
 
-[Wrapper(typeof(global::Jalnovik.DevTools.MockEntities.FacetOrder), "InternalNotes","Items","Tags")]
+[Wrapper(typeof(global::Jalnovik.DevTools.MockViewModels.FacetOrder), "InternalNotes","Items","Tags")]
 public partial class FacetOrderODataPatchModel
 {
 }

@@ -5,8 +5,6 @@ using global::Facet;
 using global::Jalnovik.ComponentModel;
 using global::Jalnovik.ComponentModel.DataAnnotations;
 using global::System.ComponentModel;
-using Jalnovik.DevTools.Models;
-using Jalnovik.DevTools.Models.Entities;
 
 namespace Jalnovik.DevTools.MockViewModels;
 

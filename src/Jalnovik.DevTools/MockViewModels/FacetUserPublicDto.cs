@@ -1,5 +1,4 @@
 using Facet;
-using Jalnovik.DevTools.MockEntities;
 
 namespace Jalnovik.DevTools.MockViewModels;
 

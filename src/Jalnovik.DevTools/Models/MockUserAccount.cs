@@ -60,7 +60,7 @@ public class MockUserAccount : IdentityUser<Guid>, IValidatableObject
 
 	public UserAccountStatus Status { get; set; } = UserAccountStatus.Temporary;
 
-	[ForeignKey(nameof(MockUserProfile))]
+	[ForeignKey(nameof(UserProfile))]
 	public Guid MockUserProfileId { get; set; }
 
 	public virtual MockUserProfile UserProfile { get; set; } = null!;

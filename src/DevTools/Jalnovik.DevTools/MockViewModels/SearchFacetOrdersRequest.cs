@@ -1,6 +1,5 @@
 using Jalnovik.ComponentModel;
-using Jalnovik.ComponentModel.Collections;using Facet;
-using Jalnovik.DevTools.AceMockDomain;
+using Facet;
 
 namespace Jalnovik.DevTools.MockViewModels;
 

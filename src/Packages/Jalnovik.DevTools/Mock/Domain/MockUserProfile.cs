@@ -93,6 +93,7 @@ public record MockUserProfile : IValidatableObject {
         return Array.Empty<ValidationResult>();
     }
 
+    [Microsoft.EntityFrameworkCore.Owned]
     public record MockUserProfileConsents {
         [Required]
         [Display(ResourceType = typeof(MockDomainModels), Name = "ConsentAllowCollectAndProcess", Prompt = "ConsentAllowCollectAndProcessPrompt")]
@@ -119,6 +120,7 @@ public record MockUserProfile : IValidatableObject {
         public bool Allow3rdPartyUsage { get; init; }
     }
 
+    [Microsoft.EntityFrameworkCore.Owned]
     public record MockUserProfileOccupation {
         [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileJobTitle", Prompt = "ProfileJobTitlePrompt")]
         [StringLength(64)]
@@ -142,6 +144,7 @@ public record MockUserProfile : IValidatableObject {
         public MockEnumCountry OrganizationCountry { get; set; }
     }
 
+    [Microsoft.EntityFrameworkCore.Owned]
     public record MockUserProfilePreferences : IValidatableObject {
         public bool RecieveNotificationsViaEmail { get; set; } = true;
 
