@@ -32,7 +32,14 @@ namespace Jalnovik.DevTools
 
         /// <summary>Unmapped age derived from the date of birth.</summary>
         [NotMapped]
-        public int Age => DateOnly.FromDateTime(DateTime.UtcNow).Year - DateOfBirth.Year;
+        public int Age
+        {
+            get
+            {
+                var today = DateOnly.FromDateTime(DateTime.UtcNow);
+                return today.Year - DateOfBirth.Year - (DateOfBirth.AddYears(today.Year - DateOfBirth.Year) > today ? 1 : 0);
+            }
+        }
 
         /// <summary>Monetary salary.</summary>
         public decimal Salary { get; set; }

@@ -181,7 +181,7 @@ public static class MockUtils
         context.Response.ContentType = responseContentType;
 
         var responseStream = new MemoryStream();
-        using (var writer = new StreamWriter(responseStream, Encoding.UTF8, leaveOpen: true))
+        using (var writer = new StreamWriter(responseStream, new UTF8Encoding(false), leaveOpen: true))
         {
             writer.Write(responseBodyContent);
             writer.Flush();

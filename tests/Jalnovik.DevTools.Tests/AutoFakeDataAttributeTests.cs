@@ -59,8 +59,8 @@ public class AutoFakeDataAttributeTests
     {
         Assert.Equal(3, streams.Length);
         Assert.All(streams, stream => Assert.True(stream.Length > 0));
-        Assert.Equal(10, memory.Length);
-        Assert.Equal(10, readOnlyMemory.Length);
+        Assert.Equal(3, memory.Length);
+        Assert.Equal(3, readOnlyMemory.Length);
     }
 
     [Theory, AutoFakeMockVectorTypesModelData<int>(count: 3)]

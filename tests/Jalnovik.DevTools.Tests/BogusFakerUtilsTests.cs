@@ -137,13 +137,17 @@ public class BogusFakerUtilsTests
     }
 
     [Fact]
-    public void CustomersCarryContactAndAddress()
+    public void CustomersCarryContactAddressAndAge()
     {
         Assert.All(BogusFakerUtils.FakeMockCustomer(Locale, 5), customer =>
         {
             Assert.False(string.IsNullOrEmpty(customer.Contact.Phone));
             Assert.False(string.IsNullOrEmpty(customer.Contact.Address.Country));
         });
+
+        var today = DateOnly.FromDateTime(DateTime.UtcNow);
+        var bornOnNewYearsEve = new MockCustomer { DateOfBirth = new DateOnly(today.Year - 30, 12, 31) };
+        Assert.Equal(today is { Month: 12, Day: 31 } ? 30 : 29, bornOnNewYearsEve.Age);
     }
 
     [Fact]

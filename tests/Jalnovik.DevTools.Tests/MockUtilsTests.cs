@@ -15,6 +15,7 @@ public class MockUtilsTests
         Assert.Equal("text/plain", context.Response.ContentType);
         Assert.Equal("not here", await new StreamReader(context.Request.Body).ReadToEndAsync(TestContext.Current.CancellationToken));
         Assert.Equal("not here", await new StreamReader(context.Response.Body).ReadToEndAsync(TestContext.Current.CancellationToken));
+        Assert.Equal("not here"u8.ToArray(), ((MemoryStream)context.Response.Body).ToArray());
     }
 
     [Theory]

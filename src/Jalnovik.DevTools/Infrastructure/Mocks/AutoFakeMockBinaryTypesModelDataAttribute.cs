@@ -73,8 +73,8 @@ public sealed class AutoFakeMockBinaryTypesModelDataAttribute<T>(
         /// <returns>A faked memory object.</returns>
         private Memory<T0> CreateFakeMemory<T0>(IFixture fixture)
         {
-            var array = new T0[10];
-            for (var i = 0; i < 10; i++)
+            var array = new T0[Count];
+            for (var i = 0; i < Count; i++)
             {
                 array[i] = fixture.Create<T0>();
             }
