@@ -25,21 +25,21 @@ public class MockUserAccount : IdentityUser<Guid>, IValidatableObject
 		ResourceType = typeof(MockDomainModels),
 		Name         = "AccountEmailAddress",
 		Prompt       = "AccountEmailAddressPrompt")]
-	[MaxLength(254)]
+	[MaxLength(MockDomainModelConstants.MaxEmailLength)]
 	public override string Email { get; set; } = string.Empty;
 
 	[Display(
 		ResourceType = typeof(MockDomainModels),
 		Name         = "AccountUsername",
 		Prompt       = "AccountUsernamePrompt")]
-	[MaxLength(64)]
+	[MaxLength(MockDomainModelConstants.MaxUsernameLength)]
 	public override string UserName { get; set; } = string.Empty;
 
 	[Display(
 		ResourceType = typeof(MockDomainModels),
 		Name         = "AccountPhoneNumber",
 		Prompt       = "AccountPhoneNumberPrompt")]
-	[MaxLength(15)]
+	[MaxLength(MockDomainModelConstants.MaxTelephoneNumberLength)]
 	[RegularExpression(@"^(\+?\d{1,12})$", ErrorMessage = "PhoneNumberInvalid")]
 	public override string PhoneNumber { get; set; } = string.Empty;
 

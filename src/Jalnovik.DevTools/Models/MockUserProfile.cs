@@ -23,33 +23,33 @@ public record MockUserProfile : IValidatableObject {
     public Guid Id { get; init; }
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileFirstName", Prompt = "ProfileFirstNamePrompt")]
-    [StringLength(255, MinimumLength = 2)]
+    [StringLength(MockDomainModelConstants.MaxFirstNameLength, MinimumLength = MockDomainModelConstants.MinFirstNameLength)]
     [ProtectedPersonalData]
     [PersonalData]
     public string FirstName { get; set; } = string.Empty;
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileMiddleName", Prompt = "ProfileMiddleNamePrompt")]
-    [StringLength(128, MinimumLength = 0)]
+    [StringLength(MockDomainModelConstants.MaxMiddleNameLength, MinimumLength = MockDomainModelConstants.MinMiddleNameLength)]
     [ProtectedPersonalData]
     [PersonalData]
     public string MiddleName { get; set; } = string.Empty;
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileLastName", Prompt = "ProfileLastNamePrompt")]
     [Required(AllowEmptyStrings = false)]
-    [StringLength(255, MinimumLength = 2)]
+    [StringLength(MockDomainModelConstants.MaxLastNameLength, MinimumLength = MockDomainModelConstants.MinLastNameLength)]
     [ProtectedPersonalData]
     [PersonalData]
     [LogPropertyIgnore]
     public string LastName { get; set; } = string.Empty;
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileFullName")]
-    [StringLength(642)]
+    [StringLength(MockDomainModelConstants.MaxFullNameLength)]
     [ProtectedPersonalData]
     [PersonalData]
     public string FullName => string.Join(' ', new[] { FirstName, MiddleName, LastName }.Where(s => !string.IsNullOrEmpty(s)));
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileDateOfBirth", Prompt = "ProfileDateOfBirthPrompt")]
-    [DisplayFormat(DataFormatString = "{0:yyyy-MM-dd}", ApplyFormatInEditMode = true)]
+    [DisplayFormat(DataFormatString = MockDomainModelConstants.DateInputFormat, ApplyFormatInEditMode = true)]
     [DataType(DataType.Date)]
     [ProtectedPersonalData]
     [PersonalData]
@@ -66,19 +66,19 @@ public record MockUserProfile : IValidatableObject {
     public MockEnumCountry Nationality { get; set; } = MockEnumCountry.NotKnown;
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileTitleName", Prompt = "ProfileTitleNamePrompt")]
-    [StringLength(15)]
+    [StringLength(MockDomainModelConstants.MaxTitleNameLength)]
     [ProtectedPersonalData]
     [PersonalData]
     public string TitleName { get; set; } = string.Empty;
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileGender", Prompt = "ProfileGenderPrompt")]
-    [StringLength(64)]
+    [StringLength(MockDomainModelConstants.MaxGenderLength)]
     [ProtectedPersonalData]
     [PersonalData]
     public string Gender { get; set; } = string.Empty;
 
     [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileSelfIntroduction", Prompt = "ProfileSelfIntroductionPrompt")]
-    [StringLength(255)]
+    [StringLength(MockDomainModelConstants.MaxSelfIntroductionLength)]
     [ProtectedPersonalData]
     [PersonalData]
     public string SelfIntroduction { get; set; } = string.Empty;
@@ -123,13 +123,13 @@ public record MockUserProfile : IValidatableObject {
     [Microsoft.EntityFrameworkCore.Owned]
     public record MockUserProfileOccupation {
         [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileJobTitle", Prompt = "ProfileJobTitlePrompt")]
-        [StringLength(64)]
+        [StringLength(MockDomainModelConstants.MaxJobTitleLength)]
         [ProtectedPersonalData]
         [PersonalData]
         public string JobTitle { get; set; } = string.Empty;
 
         [Display(ResourceType = typeof(MockDomainModels), Name = "ProfileOrganizationName", Prompt = "ProfileOrganizationNamePrompt")]
-        [StringLength(64)]
+        [StringLength(MockDomainModelConstants.MaxOrganizationNameLength)]
         [ProtectedPersonalData]
         [PersonalData]
         public string OrganizationName { get; set; } = string.Empty;
