@@ -2,8 +2,6 @@ using AutoFixture;
 using AutoFixture.Xunit3;
 using System;
 using System.Linq;
-using EnumerableLinqExtensions = System.Linq.Enumerable;
-using AutoFixtureSpecimenFactory = AutoFixture.SpecimenFactory;
 
 namespace Jalnovik.DevTools
 {

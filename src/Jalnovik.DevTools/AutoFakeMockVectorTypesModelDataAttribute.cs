@@ -4,8 +4,6 @@ using Bogus;
 using System.Linq;
 using System.Numerics;
 using System.Runtime.Intrinsics;
-using EnumerableLinqExtensions = System.Linq.Enumerable;
-using AutoFixtureSpecimenFactory = AutoFixture.SpecimenFactory;
 
 namespace Jalnovik.DevTools
 {

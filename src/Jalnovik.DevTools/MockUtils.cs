@@ -108,8 +108,7 @@ public static class MockUtils
             query = query.Include(include);
         }
 
-        var result = await query.Where(predicate).ToListAsync(cancellationToken).ConfigureAwait(false);
-        return result;
+        return await query.Where(predicate).ToListAsync(cancellationToken).ConfigureAwait(false);
     }
 
     /// <summary>

@@ -56,12 +56,12 @@ public sealed class AutoFakeMockBinaryTypesModelDataAttribute<T>(
 
             // Memory<T1>
             fixture.Customize<Memory<T1>>(o => o.FromFactory(() =>
-                (Memory<T1>)this.CreateFakeMemory<T1>(fixture).ToArray()
+                this.CreateFakeMemory<T1>(fixture)
             ));
 
             // ReadOnlyMemory<T1>
             fixture.Customize<ReadOnlyMemory<T1>>(o => o.FromFactory(() =>
-                (ReadOnlyMemory<T1>)this.CreateFakeReadOnlyMemory<T1>(fixture).ToArray()
+                this.CreateFakeReadOnlyMemory<T1>(fixture)
             ));
         }
 
