@@ -56,7 +56,7 @@ public class FacetOrder : IValidatableObject
     /// Gets or sets the id of this Facet.SalePerson entry.
     /// This is a foreign key value to its associated Facet.SalePerson.
     /// </summary>
-    [ForeignKey("FacetSalePerson")]
+    [ForeignKey(nameof(SalePerson))]
     public Guid SalePersonId { get; set; }
 
     /// <summary>
