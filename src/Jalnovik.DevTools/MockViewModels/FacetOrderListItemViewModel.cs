@@ -1,6 +1,3 @@
-using global::AutoFixture;
-using global::AutoFixture.Xunit3;
-using global::Bogus;
 using global::Facet;
 using global::Jalnovik.ComponentModel;
 using global::Jalnovik.ComponentModel.DataAnnotations;
