@@ -352,7 +352,7 @@ public static class MockDomainModelConstants
     /// </summary>
     public const string DeleteUserAccountApi = "request-delete";
     #endregion
-    #region MockDefault values
+    #region Default values
     /// <summary>
     /// The default lockout period when a specific value doesn't exist - 30 mins
     /// = 1800000 ms.
