@@ -18,6 +18,22 @@ public class MockDomainModelsTests
     }
 
     [Fact]
+    public void FullNameLongerThanItsPartsAndTwoSpacesIsRefused()
+    {
+        var profile = BogusFakerUtils.FakeMockUserProfiles("en", 1).Single() with
+        {
+            FirstName = new string('a', MockDomainModelConstants.MaxFirstNameLength + 1),
+            MiddleName = new string('b', MockDomainModelConstants.MaxMiddleNameLength),
+            LastName = new string('c', MockDomainModelConstants.MaxLastNameLength),
+        };
+        var results = new List<ValidationResult>();
+
+        Validator.TryValidateObject(profile, new ValidationContext(profile), results, validateAllProperties: true);
+
+        Assert.Contains(results, result => result.MemberNames.Contains(nameof(MockUserProfile.FullName)));
+    }
+
+    [Fact]
     public void DisplayNamesAndPromptsResolve()
     {
         static DisplayAttribute Display<T>(string property)

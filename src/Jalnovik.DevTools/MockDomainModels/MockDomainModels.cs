@@ -54,14 +54,14 @@ public static class MockDomainModelConstants
     public const int MinLastNameLength = 2;
 
     /// <summary>
-    /// The maximum length of a person's full name (642).
+    /// The maximum length of a person's full name (640).
     /// </summary>
     /// <remarks>
     /// This is calculated as the sum of MaxFirstNameLength,
     /// MaxMiddleNameLength, MaxLastNameLength, plus two spaces between
     /// the names.
     /// </remarks>
-    public const int MaxFullNameLength = 642;
+    public const int MaxFullNameLength = 640;
 
     /// <summary>
     /// The maxiumum length of a username (64).
