@@ -44,6 +44,7 @@ public class MockUtilsDbContextTests
         await using var services = CreateServices<MockSimpleDomainModelDbContext>();
         await AssertSeedsAsync<MockNation, MockSimpleDomainModelDbContext>(services, BogusFakerUtils.FakeMockNation(Locale, 4));
         await AssertSeedsAsync<MockPerson, MockSimpleDomainModelDbContext>(services, BogusFakerUtils.FakeMockPerson(Locale, 4));
+        await AssertSeedsAsync<MockPerson, MockSimpleDomainModelDbContext>(services, [new MockPerson()]);
         await AssertSeedsAsync<MockProductWithTenantId, MockSimpleDomainModelDbContext>(services, BogusFakerUtils.FakeMockProductWithTenantId(Locale, 4));
         await AssertSeedsAsync<MockWeatherForecast, MockSimpleDomainModelDbContext>(services, BogusFakerUtils.FakeMockWeatherForecast(Locale, 4));
     }

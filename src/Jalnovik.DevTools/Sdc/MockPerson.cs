@@ -15,6 +15,7 @@ public record MockPerson
     public MockPerson()
     {
         this.Name = string.Empty;
+        this.Email = string.Empty;
     }
 
     /// <summary>
